@@ -31,7 +31,7 @@ public class MemoryTests : IDisposable {
 	}
 
 	public void Dispose() {
-		if (thread != null && thread.IsAlive) {
+		if (game != null && thread.IsAlive) {
 			game.BeginInvoke(new Action(game.Close));
 			thread.Join(10000);
 		}
