@@ -512,7 +512,7 @@ foreach (System.Windows.Forms.Timer t in timersToReturn) {t.Enabled = true;
 				// On a restart the key already exists, and Hashtable.Add throws on a duplicate
 				// key. Removing it first lets the start routine run again from the Restart menu.
 				htControls.Remove("__main_flb");
-				__main_flb = new FormLib.FormLib((System.Windows.Forms.Form) (object) (CEnhancedObject.GetControlStringOrRef("main", "Form2")), this);
+				if (__main_flb == null) {__main_flb = new FormLib.FormLib((System.Windows.Forms.Form) (object) (CEnhancedObject.GetControlStringOrRef("main", "Form2")), this);}
 				htControls.Add("__main_flb", __main_flb);
 				// This guards the same repeat run: the same form helper object is only registered
 				// once.
@@ -531,6 +531,7 @@ foreach (System.Windows.Forms.Timer t in timersToReturn) {t.Enabled = true;
 				// Resets the record of the last move to all "0", so the first click turns nothing
 				// back.
 				__main_oldclicks = new string[] {"0", "0", "0", "0", "0", "0", "0", "0"};
+				__main_oldclick = "";
 				// Every tile shows its back again, which is why a restart needs no other per-tile
 				// cleanup.
 				__main_image1.MyBitmap = Other.GetBitmapFromString(__main_path + "tile.jpg");
