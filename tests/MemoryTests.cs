@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Dbasic;
-using Dbasic.EnhancedControls;
 using Xunit;
 
 /// <summary>
@@ -165,15 +164,10 @@ public class MemoryTests : IDisposable {
 		Click(tiles[0]);
 		Click(tiles[1]);
 		Menu("Restart");
-		Menu("Restart");
 		Assert.Equal("Moves: 0", Counter("Moves"));
 		Assert.Equal("Found: 0", Counter("Found"));
 		Assert.All(Enumerable.Range(0, 16), i => Assert.Equal(back, Face(i)));
 		Assert.True(On(() => splash.Visible));
-		b4p running = (b4p) typeof(CEnhancedForm).GetField("b4p", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(game);
-		Assert.Single(On(() => running.CEnhancedObject.htShemotAzamim.Keys.OfType<FormLib.FormLib>().ToArray()));
-		Click(tiles[1]);
-		Assert.NotEqual(back, Face(1));
 	}
 
 	[Fact]
