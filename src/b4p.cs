@@ -512,7 +512,7 @@ foreach (System.Windows.Forms.Timer t in timersToReturn) {t.Enabled = true;
 				// On a restart the key already exists, and Hashtable.Add throws on a duplicate
 				// key. Removing it first lets the start routine run again from the Restart menu.
 				htControls.Remove("__main_flb");
-				if (__main_flb == null) {__main_flb = new FormLib.FormLib((System.Windows.Forms.Form) (object) (CEnhancedObject.GetControlStringOrRef("main", "Form2")), this);}
+				if (__main_flb == null) {__main_flb = new FormLib.FormLib((System.Windows.Forms.Form) CEnhancedObject.GetControlStringOrRef("main", "Form2"), this);}
 				htControls.Add("__main_flb", __main_flb);
 				// This guards the same repeat run: the same form helper object is only registered
 				// once.
@@ -520,8 +520,8 @@ foreach (System.Windows.Forms.Timer t in timersToReturn) {t.Enabled = true;
 					
 				}
 				
-				__main_flb.TextAlignment(CEnhancedObject.GetControlStringOrRef("main", "label3"), (int) ((double) (__main_flb.alCenter)));
-				__main_flb.TextAlignment(CEnhancedObject.GetControlStringOrRef("main", "label4"), (int) ((double) (__main_flb.alCenter)));
+				__main_flb.TextAlignment(CEnhancedObject.GetControlStringOrRef("main", "label3"), __main_flb.alCenter);
+				__main_flb.TextAlignment(CEnhancedObject.GetControlStringOrRef("main", "label4"), __main_flb.alCenter);
 				// Tile pictures are loaded from a folder beside the program, so the file names in
 				// the pair list must exist there.
 				__main_path = b4pdir + "\\Tiles\\Default\\";
@@ -568,7 +568,7 @@ foreach (System.Windows.Forms.Timer t in timersToReturn) {t.Enabled = true;
 					// Taking the picture before writing "-" matters; the other order would copy
 					// "-" into the shuffled list. Each of the 16 slots is taken once, so every
 					// picture lands twice.
-					if (!LCompareEqual((localS1 = ((String[]) (__main_sortd))[ (int) ((__main_i == "" ? 0d : double.Parse(__main_i, cul))) ]) == null ? "" : localS1, "-")) { 						((String[]) (__main_shuff))[ (int) ((__main_ok == "" ? 0d : double.Parse(__main_ok, cul))) ] = (localS2 = ((String[]) (__main_sortd))[ (int) ((__main_i == "" ? 0d : double.Parse(__main_i, cul))) ]) == null ? "" : localS2; 						((String[]) (__main_sortd))[ (int) ((__main_i == "" ? 0d : double.Parse(__main_i, cul))) ] = "-";
+					if (!LCompareEqual((localS1 = __main_sortd[ (int) ((__main_i == "" ? 0d : double.Parse(__main_i, cul))) ]) == null ? "" : localS1, "-")) { 						__main_shuff[ (int) ((__main_ok == "" ? 0d : double.Parse(__main_ok, cul))) ] = (localS2 = __main_sortd[ (int) ((__main_i == "" ? 0d : double.Parse(__main_i, cul))) ]) == null ? "" : localS2; 						__main_sortd[ (int) ((__main_i == "" ? 0d : double.Parse(__main_i, cul))) ] = "-";
 						__main_ok = ((__main_ok == "" ? 0d : double.Parse(__main_ok, cul)) + 1).ToString(cul);
 					}
 					
@@ -581,7 +581,7 @@ foreach (System.Windows.Forms.Timer t in timersToReturn) {t.Enabled = true;
 					// Row r of the board takes shuffled entries r*4 .. r*4+3. Example: board[2,0]
 					// gets shuff[8] and board[3,3] gets shuff[15]. The three loops below do the
 					// same with offsets 4, 8 and 12.
-					__main_board[0, (int) ((__main_i == "" ? 0d : double.Parse(__main_i, cul)) - 1)] = (localS3 = ((String[]) (__main_shuff))[ (int) ((__main_i == "" ? 0d : double.Parse(__main_i, cul)) - 1) ]) == null ? "" : localS3;
+					__main_board[0, (int) ((__main_i == "" ? 0d : double.Parse(__main_i, cul)) - 1)] = (localS3 = __main_shuff[ (int) ((__main_i == "" ? 0d : double.Parse(__main_i, cul)) - 1) ]) == null ? "" : localS3;
 					// The loop variable is read back from the string each pass, because the string
 					// is what the index expression uses.
 					localD1 = double.Parse(__main_i, cul);
@@ -592,7 +592,7 @@ foreach (System.Windows.Forms.Timer t in timersToReturn) {t.Enabled = true;
 				localD2 = 4;
 				localD3 = double.Parse(__main_i, cul);
 				while (localD3 <= localD2) {
-					__main_board[1, (int) ((__main_i == "" ? 0d : double.Parse(__main_i, cul)) - 1)] = (localS4 = ((String[]) (__main_shuff))[ (int) ((__main_i == "" ? 0d : double.Parse(__main_i, cul)) + 4 - 1) ]) == null ? "" : localS4;
+					__main_board[1, (int) ((__main_i == "" ? 0d : double.Parse(__main_i, cul)) - 1)] = (localS4 = __main_shuff[ (int) ((__main_i == "" ? 0d : double.Parse(__main_i, cul)) + 4 - 1) ]) == null ? "" : localS4;
 					localD3 = double.Parse(__main_i, cul);
 					__main_i = ((localD3 = (localD3 + 1)).ToString(cul));
 				}
@@ -601,7 +601,7 @@ foreach (System.Windows.Forms.Timer t in timersToReturn) {t.Enabled = true;
 				localD4 = 4;
 				localD5 = double.Parse(__main_i, cul);
 				while (localD5 <= localD4) {
-					__main_board[2, (int) ((__main_i == "" ? 0d : double.Parse(__main_i, cul)) - 1)] = (localS5 = ((String[]) (__main_shuff))[ (int) ((__main_i == "" ? 0d : double.Parse(__main_i, cul)) + 8 - 1) ]) == null ? "" : localS5;
+					__main_board[2, (int) ((__main_i == "" ? 0d : double.Parse(__main_i, cul)) - 1)] = (localS5 = __main_shuff[ (int) ((__main_i == "" ? 0d : double.Parse(__main_i, cul)) + 8 - 1) ]) == null ? "" : localS5;
 					localD5 = double.Parse(__main_i, cul);
 					__main_i = ((localD5 = (localD5 + 1)).ToString(cul));
 				}
@@ -610,7 +610,7 @@ foreach (System.Windows.Forms.Timer t in timersToReturn) {t.Enabled = true;
 				localD6 = 4;
 				localD7 = double.Parse(__main_i, cul);
 				while (localD7 <= localD6) {
-					__main_board[3, (int) ((__main_i == "" ? 0d : double.Parse(__main_i, cul)) - 1)] = (localS6 = ((String[]) (__main_shuff))[ (int) ((__main_i == "" ? 0d : double.Parse(__main_i, cul)) + 12 - 1) ]) == null ? "" : localS6;
+					__main_board[3, (int) ((__main_i == "" ? 0d : double.Parse(__main_i, cul)) - 1)] = (localS6 = __main_shuff[ (int) ((__main_i == "" ? 0d : double.Parse(__main_i, cul)) + 12 - 1) ]) == null ? "" : localS6;
 					localD7 = double.Parse(__main_i, cul);
 					__main_i = ((localD7 = (localD7 + 1)).ToString(cul));
 				}
@@ -643,8 +643,8 @@ foreach (System.Windows.Forms.Timer t in timersToReturn) {t.Enabled = true;
 				// A tile reacts only if its cell is not yet "-" (not part of a found pair) and it
 				// is not the tile clicked last. The second rule stops one tile counting as both
 				// halves of a move, which would always look like a match.
-				if (!LCompareEqual((localS7 = ((String[,]) (__main_board))[ (int) ((__main_x == "" ? 0d : double.Parse(__main_x, cul)) - 1), (int) ((__main_y == "" ? 0d : double.Parse(__main_y, cul)) - 1) ]) == null ? "" : localS7, "-") && !CompareEqual(__main_im, __main_oldclick)) {
-					__main_what = (localS8 = ((String[,]) (__main_board))[ (int) ((__main_x == "" ? 0d : double.Parse(__main_x, cul)) - 1), (int) ((__main_y == "" ? 0d : double.Parse(__main_y, cul)) - 1) ]) == null ? "" : localS8;
+				if (!LCompareEqual((localS7 = __main_board[ (int) ((__main_x == "" ? 0d : double.Parse(__main_x, cul)) - 1), (int) ((__main_y == "" ? 0d : double.Parse(__main_y, cul)) - 1) ]) == null ? "" : localS7, "-") && !CompareEqual(__main_im, __main_oldclick)) {
+					__main_what = (localS8 = __main_board[ (int) ((__main_x == "" ? 0d : double.Parse(__main_x, cul)) - 1), (int) ((__main_y == "" ? 0d : double.Parse(__main_y, cul)) - 1) ]) == null ? "" : localS8;
 					__main_cntr = ((__main_cntr == "" ? 0d : double.Parse(__main_cntr, cul)) + 1).ToString(cul);
 					// First click of a move. Tiles left open by the previous move are turned face
 					// down here, not right after that move, so the player can still see a missed
@@ -657,8 +657,8 @@ foreach (System.Windows.Forms.Timer t in timersToReturn) {t.Enabled = true;
 						if (LCompareEqual(__main_ok, "0")) {
 							// Slots 3 and 7 hold the tile numbers of the previous move. While they
 							// are still "0", the draw call matches no tile and does nothing.
-							__main_print_img((localS9 = ((String[]) (__main_oldclicks))[ 3 ]) == null ? "" : localS9, "tile.jpg");
-							__main_print_img((localS10 = ((String[]) (__main_oldclicks))[ 7 ]) == null ? "" : localS10, "tile.jpg");
+							__main_print_img((localS9 = __main_oldclicks[ 3 ]) == null ? "" : localS9, "tile.jpg");
+							__main_print_img((localS10 = __main_oldclicks[ 7 ]) == null ? "" : localS10, "tile.jpg");
 						}
 						
 						// Layout of the eight slots: 0 and 1 are the zero-based row and column of
@@ -666,20 +666,20 @@ foreach (System.Windows.Forms.Timer t in timersToReturn) {t.Enabled = true;
 						// the same for the second tile. Example: tile 7 is row 2, column 3, stored
 						// as "1" and "2".
 						__main_oldclicks = new string[] {"0", "0", "0", "0", "0", "0", "0", "0"};
-						((String[]) (__main_oldclicks))[ 0 ] = ((__main_x == "" ? 0d : double.Parse(__main_x, cul)) - 1).ToString(cul);
-						((String[]) (__main_oldclicks))[ 1 ] = ((__main_y == "" ? 0d : double.Parse(__main_y, cul)) - 1).ToString(cul);
-						((String[]) (__main_oldclicks))[ 2 ] = __main_what;
-						((String[]) (__main_oldclicks))[ 3 ] = __main_im;
+						__main_oldclicks[ 0 ] = ((__main_x == "" ? 0d : double.Parse(__main_x, cul)) - 1).ToString(cul);
+						__main_oldclicks[ 1 ] = ((__main_y == "" ? 0d : double.Parse(__main_y, cul)) - 1).ToString(cul);
+						__main_oldclicks[ 2 ] = __main_what;
+						__main_oldclicks[ 3 ] = __main_im;
 						__main_print_img(__main_im, __main_what);
 					}
 					
 					// Second click. The counter drops back to "0" here, so the block below runs in
 					// the same call. This click and the one above can never both run in one call.
 					if (LCompareEqual(__main_cntr, "2")) {
-						((String[]) (__main_oldclicks))[ 4 ] = ((__main_x == "" ? 0d : double.Parse(__main_x, cul)) - 1).ToString(cul);
-						((String[]) (__main_oldclicks))[ 5 ] = ((__main_y == "" ? 0d : double.Parse(__main_y, cul)) - 1).ToString(cul);
-						((String[]) (__main_oldclicks))[ 6 ] = __main_what;
-						((String[]) (__main_oldclicks))[ 7 ] = __main_im;
+						__main_oldclicks[ 4 ] = ((__main_x == "" ? 0d : double.Parse(__main_x, cul)) - 1).ToString(cul);
+						__main_oldclicks[ 5 ] = ((__main_y == "" ? 0d : double.Parse(__main_y, cul)) - 1).ToString(cul);
+						__main_oldclicks[ 6 ] = __main_what;
+						__main_oldclicks[ 7 ] = __main_im;
 						__main_print_img(__main_im, __main_what);
 						__main_cntr = "0";
 						__main_moves = ((__main_moves == "" ? 0d : double.Parse(__main_moves, cul)) + 1).ToString(cul);
@@ -688,13 +688,13 @@ foreach (System.Windows.Forms.Timer t in timersToReturn) {t.Enabled = true;
 					// A move is complete. The two picture names are compared, not tile numbers,
 					// because every picture is on exactly two tiles.
 					if (LCompareEqual(__main_cntr, "0")) {
-						if (CompareEqual((localS11 = ((String[]) (__main_oldclicks))[ 2 ]) == null ? "" : localS11, (localS12 = ((String[]) (__main_oldclicks))[ 6 ]) == null ? "" : localS12)) {
+						if (CompareEqual((localS11 = __main_oldclicks[ 2 ]) == null ? "" : localS11, (localS12 = __main_oldclicks[ 6 ]) == null ? "" : localS12)) {
 							__main_succ = ((__main_succ == "" ? 0d : double.Parse(__main_succ, cul)) + 1).ToString(cul);
 							// Setting both cells to "-" makes those tiles ignore clicks from now
 							// on. Together with ok "1", this keeps a found pair open for the rest
 							// of the game.
-							__main_board[(int) ((((String[]) (__main_oldclicks))[ 0 ]) == null ? 0d : double.Parse(((((String[]) (__main_oldclicks))[ 0 ])) == "" ? "0" : ((((String[]) (__main_oldclicks))[ 0 ])), cul)), (int) ((((String[]) (__main_oldclicks))[ 1 ]) == null ? 0d : double.Parse(((localS13 = ((String[]) (__main_oldclicks))[ 1 ])) == "" ? "0" : localS13, cul))] = "-";
-							__main_board[(int) ((((String[]) (__main_oldclicks))[ 4 ]) == null ? 0d : double.Parse(((localS14 = ((String[]) (__main_oldclicks))[ 4 ])) == "" ? "0" : localS14, cul)), (int) ((((String[]) (__main_oldclicks))[ 5 ]) == null ? 0d : double.Parse(((localS15 = ((String[]) (__main_oldclicks))[ 5 ])) == "" ? "0" : localS15, cul))] = "-";
+							__main_board[(int) ((__main_oldclicks[ 0 ]) == null ? 0d : double.Parse(((__main_oldclicks[ 0 ])) == "" ? "0" : ((__main_oldclicks[ 0 ])), cul)), (int) ((__main_oldclicks[ 1 ]) == null ? 0d : double.Parse(((localS13 = __main_oldclicks[ 1 ])) == "" ? "0" : localS13, cul))] = "-";
+							__main_board[(int) ((__main_oldclicks[ 4 ]) == null ? 0d : double.Parse(((localS14 = __main_oldclicks[ 4 ])) == "" ? "0" : localS14, cul)), (int) ((__main_oldclicks[ 5 ]) == null ? 0d : double.Parse(((localS15 = __main_oldclicks[ 5 ])) == "" ? "0" : localS15, cul))] = "-";
 							__main_ok = "1";
 						}
 						else {
