@@ -74,21 +74,6 @@ namespace Dbasic {
 		public delegate String del1(String a);
 		public delegate String del2(String a, String b);
 		public delegate String del3(String a, String b, String c);
-		String localS1;
-		String localS2;
-		String localS3;
-		String localS4;
-		String localS5;
-		String localS6;
-		String localS7;
-		String localS8;
-		String localS9;
-		String localS10;
-		String localS11;
-		String localS12;
-		String localS13;
-		String localS14;
-		String localS15;
 		double localD0;
 		double localD1;
 		double localD2;
@@ -568,7 +553,7 @@ foreach (System.Windows.Forms.Timer t in timersToReturn) {t.Enabled = true;
 					// Taking the picture before writing "-" matters; the other order would copy
 					// "-" into the shuffled list. Each of the 16 slots is taken once, so every
 					// picture lands twice.
-					if (!LCompareEqual((localS1 = __main_sortd[ (int) ((__main_i == "" ? 0d : double.Parse(__main_i, cul))) ]) == null ? "" : localS1, "-")) { 						__main_shuff[ (int) ((__main_ok == "" ? 0d : double.Parse(__main_ok, cul))) ] = (localS2 = __main_sortd[ (int) ((__main_i == "" ? 0d : double.Parse(__main_i, cul))) ]) == null ? "" : localS2; 						__main_sortd[ (int) ((__main_i == "" ? 0d : double.Parse(__main_i, cul))) ] = "-";
+					if (!LCompareEqual(__main_sortd[ (int) ((__main_i == "" ? 0d : double.Parse(__main_i, cul))) ] ?? "", "-")) { 						__main_shuff[ (int) ((__main_ok == "" ? 0d : double.Parse(__main_ok, cul))) ] = __main_sortd[ (int) ((__main_i == "" ? 0d : double.Parse(__main_i, cul))) ] ?? ""; 						__main_sortd[ (int) ((__main_i == "" ? 0d : double.Parse(__main_i, cul))) ] = "-";
 						__main_ok = ((__main_ok == "" ? 0d : double.Parse(__main_ok, cul)) + 1).ToString(cul);
 					}
 					
@@ -581,7 +566,7 @@ foreach (System.Windows.Forms.Timer t in timersToReturn) {t.Enabled = true;
 					// Row r of the board takes shuffled entries r*4 .. r*4+3. Example: board[2,0]
 					// gets shuff[8] and board[3,3] gets shuff[15]. The three loops below do the
 					// same with offsets 4, 8 and 12.
-					__main_board[0, (int) ((__main_i == "" ? 0d : double.Parse(__main_i, cul)) - 1)] = (localS3 = __main_shuff[ (int) ((__main_i == "" ? 0d : double.Parse(__main_i, cul)) - 1) ]) == null ? "" : localS3;
+					__main_board[0, (int) ((__main_i == "" ? 0d : double.Parse(__main_i, cul)) - 1)] = __main_shuff[ (int) ((__main_i == "" ? 0d : double.Parse(__main_i, cul)) - 1) ] ?? "";
 					// The loop variable is read back from the string each pass, because the string
 					// is what the index expression uses.
 					localD1 = double.Parse(__main_i, cul);
@@ -592,7 +577,7 @@ foreach (System.Windows.Forms.Timer t in timersToReturn) {t.Enabled = true;
 				localD2 = 4;
 				localD3 = double.Parse(__main_i, cul);
 				while (localD3 <= localD2) {
-					__main_board[1, (int) ((__main_i == "" ? 0d : double.Parse(__main_i, cul)) - 1)] = (localS4 = __main_shuff[ (int) ((__main_i == "" ? 0d : double.Parse(__main_i, cul)) + 4 - 1) ]) == null ? "" : localS4;
+					__main_board[1, (int) ((__main_i == "" ? 0d : double.Parse(__main_i, cul)) - 1)] = __main_shuff[ (int) ((__main_i == "" ? 0d : double.Parse(__main_i, cul)) + 4 - 1) ] ?? "";
 					localD3 = double.Parse(__main_i, cul);
 					__main_i = ((localD3 = (localD3 + 1)).ToString(cul));
 				}
@@ -601,7 +586,7 @@ foreach (System.Windows.Forms.Timer t in timersToReturn) {t.Enabled = true;
 				localD4 = 4;
 				localD5 = double.Parse(__main_i, cul);
 				while (localD5 <= localD4) {
-					__main_board[2, (int) ((__main_i == "" ? 0d : double.Parse(__main_i, cul)) - 1)] = (localS5 = __main_shuff[ (int) ((__main_i == "" ? 0d : double.Parse(__main_i, cul)) + 8 - 1) ]) == null ? "" : localS5;
+					__main_board[2, (int) ((__main_i == "" ? 0d : double.Parse(__main_i, cul)) - 1)] = __main_shuff[ (int) ((__main_i == "" ? 0d : double.Parse(__main_i, cul)) + 8 - 1) ] ?? "";
 					localD5 = double.Parse(__main_i, cul);
 					__main_i = ((localD5 = (localD5 + 1)).ToString(cul));
 				}
@@ -610,7 +595,7 @@ foreach (System.Windows.Forms.Timer t in timersToReturn) {t.Enabled = true;
 				localD6 = 4;
 				localD7 = double.Parse(__main_i, cul);
 				while (localD7 <= localD6) {
-					__main_board[3, (int) ((__main_i == "" ? 0d : double.Parse(__main_i, cul)) - 1)] = (localS6 = __main_shuff[ (int) ((__main_i == "" ? 0d : double.Parse(__main_i, cul)) + 12 - 1) ]) == null ? "" : localS6;
+					__main_board[3, (int) ((__main_i == "" ? 0d : double.Parse(__main_i, cul)) - 1)] = __main_shuff[ (int) ((__main_i == "" ? 0d : double.Parse(__main_i, cul)) + 12 - 1) ] ?? "";
 					localD7 = double.Parse(__main_i, cul);
 					__main_i = ((localD7 = (localD7 + 1)).ToString(cul));
 				}
@@ -643,8 +628,8 @@ foreach (System.Windows.Forms.Timer t in timersToReturn) {t.Enabled = true;
 				// A tile reacts only if its cell is not yet "-" (not part of a found pair) and it
 				// is not the tile clicked last. The second rule stops one tile counting as both
 				// halves of a move, which would always look like a match.
-				if (!LCompareEqual((localS7 = __main_board[ (int) ((__main_x == "" ? 0d : double.Parse(__main_x, cul)) - 1), (int) ((__main_y == "" ? 0d : double.Parse(__main_y, cul)) - 1) ]) == null ? "" : localS7, "-") && !CompareEqual(__main_im, __main_oldclick)) {
-					__main_what = (localS8 = __main_board[ (int) ((__main_x == "" ? 0d : double.Parse(__main_x, cul)) - 1), (int) ((__main_y == "" ? 0d : double.Parse(__main_y, cul)) - 1) ]) == null ? "" : localS8;
+				if (!LCompareEqual(__main_board[ (int) ((__main_x == "" ? 0d : double.Parse(__main_x, cul)) - 1), (int) ((__main_y == "" ? 0d : double.Parse(__main_y, cul)) - 1) ] ?? "", "-") && !CompareEqual(__main_im, __main_oldclick)) {
+					__main_what = __main_board[ (int) ((__main_x == "" ? 0d : double.Parse(__main_x, cul)) - 1), (int) ((__main_y == "" ? 0d : double.Parse(__main_y, cul)) - 1) ] ?? "";
 					__main_cntr = ((__main_cntr == "" ? 0d : double.Parse(__main_cntr, cul)) + 1).ToString(cul);
 					// First click of a move. Tiles left open by the previous move are turned face
 					// down here, not right after that move, so the player can still see a missed
@@ -657,8 +642,8 @@ foreach (System.Windows.Forms.Timer t in timersToReturn) {t.Enabled = true;
 						if (LCompareEqual(__main_ok, "0")) {
 							// Slots 3 and 7 hold the tile numbers of the previous move. While they
 							// are still "0", the draw call matches no tile and does nothing.
-							__main_print_img((localS9 = __main_oldclicks[ 3 ]) == null ? "" : localS9, "tile.jpg");
-							__main_print_img((localS10 = __main_oldclicks[ 7 ]) == null ? "" : localS10, "tile.jpg");
+							__main_print_img(__main_oldclicks[ 3 ] ?? "", "tile.jpg");
+							__main_print_img(__main_oldclicks[ 7 ] ?? "", "tile.jpg");
 						}
 						
 						// Layout of the eight slots: 0 and 1 are the zero-based row and column of
@@ -688,13 +673,13 @@ foreach (System.Windows.Forms.Timer t in timersToReturn) {t.Enabled = true;
 					// A move is complete. The two picture names are compared, not tile numbers,
 					// because every picture is on exactly two tiles.
 					if (LCompareEqual(__main_cntr, "0")) {
-						if (CompareEqual((localS11 = __main_oldclicks[ 2 ]) == null ? "" : localS11, (localS12 = __main_oldclicks[ 6 ]) == null ? "" : localS12)) {
+						if (CompareEqual(__main_oldclicks[ 2 ] ?? "", __main_oldclicks[ 6 ] ?? "")) {
 							__main_succ = ((__main_succ == "" ? 0d : double.Parse(__main_succ, cul)) + 1).ToString(cul);
 							// Setting both cells to "-" makes those tiles ignore clicks from now
 							// on. Together with ok "1", this keeps a found pair open for the rest
 							// of the game.
-							__main_board[(int) ((__main_oldclicks[ 0 ]) == null ? 0d : double.Parse(((__main_oldclicks[ 0 ])) == "" ? "0" : ((__main_oldclicks[ 0 ])), cul)), (int) ((__main_oldclicks[ 1 ]) == null ? 0d : double.Parse(((localS13 = __main_oldclicks[ 1 ])) == "" ? "0" : localS13, cul))] = "-";
-							__main_board[(int) ((__main_oldclicks[ 4 ]) == null ? 0d : double.Parse(((localS14 = __main_oldclicks[ 4 ])) == "" ? "0" : localS14, cul)), (int) ((__main_oldclicks[ 5 ]) == null ? 0d : double.Parse(((localS15 = __main_oldclicks[ 5 ])) == "" ? "0" : localS15, cul))] = "-";
+							__main_board[(int) (__main_oldclicks[ 0 ] == null ? 0d : double.Parse(__main_oldclicks[ 0 ] == "" ? "0" : __main_oldclicks[ 0 ], cul)), (int) (__main_oldclicks[ 1 ] == null ? 0d : double.Parse(__main_oldclicks[ 1 ] == "" ? "0" : __main_oldclicks[ 1 ], cul))] = "-";
+							__main_board[(int) (__main_oldclicks[ 4 ] == null ? 0d : double.Parse(__main_oldclicks[ 4 ] == "" ? "0" : __main_oldclicks[ 4 ], cul)), (int) (__main_oldclicks[ 5 ] == null ? 0d : double.Parse(__main_oldclicks[ 5 ] == "" ? "0" : __main_oldclicks[ 5 ], cul))] = "-";
 							__main_ok = "1";
 						}
 						else {
