@@ -64,8 +64,8 @@ namespace Dbasic {
 				if (shownForm != null) {Application.Run(shownForm);}
 				
 			}
-			catch (System.Exception ex13223) {
-				MessageBox.Show("Error loading program.\n" + ex13223.Message, "Basic4ppc", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+			catch (System.Exception ex) {
+				MessageBox.Show("Error loading program.\n" + ex.Message, "Basic4ppc", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 				
 			}
 
@@ -138,8 +138,8 @@ CEnhancedObject.AddRunTimeEvent(htControls[name], name, eventName, subName);
 			if (quitFlag)  				return true;
 			ArrayList timersToReturn = new ArrayList();
 			Object obj;
-			foreach (System.Collections.DictionaryEntry e2513 in htControls) {
-				obj = e2513.Value;
+			foreach (System.Collections.DictionaryEntry entry in htControls) {
+				obj = entry.Value;
 				if (obj is System.Windows.Forms.Timer && ((System.Windows.Forms.Timer) obj).Enabled) {((System.Windows.Forms.Timer) obj).Enabled = false;
 					timersToReturn.Add(obj);
 				}
@@ -178,13 +178,13 @@ foreach (System.Windows.Forms.Timer t in timersToReturn) {t.Enabled = true;
 				
 			}
 			
-			foreach (System.Collections.DictionaryEntry e2514 in htStreams) {( 			(IStream) e2514.Value).Close();
+			foreach (System.Collections.DictionaryEntry entry in htStreams) {( 			(IStream) entry.Value).Close();
 				
 			}
 			
 			htStreams.Clear();
 			Object obj;
-			foreach (System.Collections.DictionaryEntry e2515 in htControls) {obj = e2515.Value;
+			foreach (System.Collections.DictionaryEntry entry in htControls) {obj = entry.Value;
 				if (obj is CEnhancedForm && obj != mainForm) {( 				(CEnhancedForm) obj).Close();
 					
 				}
@@ -225,8 +225,8 @@ foreach (System.Windows.Forms.Timer t in timersToReturn) {t.Enabled = true;
 				return "";
 				
 			}
-			catch (System.Exception ex13227) {
-				ShowError(ex13227, "__main_image17_click");
+			catch (System.Exception ex) {
+				ShowError(ex, "__main_image17_click");
 				return "";
 			}
 
@@ -245,8 +245,8 @@ foreach (System.Windows.Forms.Timer t in timersToReturn) {t.Enabled = true;
 				return "";
 				
 			}
-			catch (System.Exception ex13224) {
-				ShowError(ex13224, "__main_image16_click");
+			catch (System.Exception ex) {
+				ShowError(ex, "__main_image16_click");
 				return "";
 			}
 
@@ -258,8 +258,8 @@ foreach (System.Windows.Forms.Timer t in timersToReturn) {t.Enabled = true;
 				return "";
 				
 			}
-			catch (System.Exception ex13225) {
-				ShowError(ex13225, "__main_image15_click");
+			catch (System.Exception ex) {
+				ShowError(ex, "__main_image15_click");
 				return "";
 			}
 
@@ -271,8 +271,8 @@ foreach (System.Windows.Forms.Timer t in timersToReturn) {t.Enabled = true;
 				return "";
 				
 			}
-			catch (System.Exception ex13226) {
-				ShowError(ex13226, "__main_image14_click");
+			catch (System.Exception ex) {
+				ShowError(ex, "__main_image14_click");
 				return "";
 			}
 
@@ -284,8 +284,8 @@ foreach (System.Windows.Forms.Timer t in timersToReturn) {t.Enabled = true;
 				return "";
 				
 			}
-			catch (System.Exception ex13227) {
-				ShowError(ex13227, "__main_image13_click");
+			catch (System.Exception ex) {
+				ShowError(ex, "__main_image13_click");
 				return "";
 			}
 
@@ -297,8 +297,8 @@ foreach (System.Windows.Forms.Timer t in timersToReturn) {t.Enabled = true;
 				return "";
 				
 			}
-			catch (System.Exception ex13228) {
-				ShowError(ex13228, "__main_image12_click");
+			catch (System.Exception ex) {
+				ShowError(ex, "__main_image12_click");
 				return "";
 			}
 
@@ -310,8 +310,8 @@ foreach (System.Windows.Forms.Timer t in timersToReturn) {t.Enabled = true;
 				return "";
 				
 			}
-			catch (System.Exception ex13229) {
-				ShowError(ex13229, "__main_image11_click");
+			catch (System.Exception ex) {
+				ShowError(ex, "__main_image11_click");
 				return "";
 			}
 
@@ -323,8 +323,8 @@ foreach (System.Windows.Forms.Timer t in timersToReturn) {t.Enabled = true;
 				return "";
 				
 			}
-			catch (System.Exception ex13230) {
-				ShowError(ex13230, "__main_image10_click");
+			catch (System.Exception ex) {
+				ShowError(ex, "__main_image10_click");
 				return "";
 			}
 
@@ -336,8 +336,8 @@ foreach (System.Windows.Forms.Timer t in timersToReturn) {t.Enabled = true;
 				return "";
 				
 			}
-			catch (System.Exception ex13231) {
-				ShowError(ex13231, "__main_image9_click");
+			catch (System.Exception ex) {
+				ShowError(ex, "__main_image9_click");
 				return "";
 			}
 
@@ -349,8 +349,8 @@ foreach (System.Windows.Forms.Timer t in timersToReturn) {t.Enabled = true;
 				return "";
 				
 			}
-			catch (System.Exception ex13232) {
-				ShowError(ex13232, "__main_image8_click");
+			catch (System.Exception ex) {
+				ShowError(ex, "__main_image8_click");
 				return "";
 			}
 
@@ -362,8 +362,8 @@ foreach (System.Windows.Forms.Timer t in timersToReturn) {t.Enabled = true;
 				return "";
 				
 			}
-			catch (System.Exception ex13233) {
-				ShowError(ex13233, "__main_image7_click");
+			catch (System.Exception ex) {
+				ShowError(ex, "__main_image7_click");
 				return "";
 			}
 
@@ -375,8 +375,8 @@ foreach (System.Windows.Forms.Timer t in timersToReturn) {t.Enabled = true;
 				return "";
 				
 			}
-			catch (System.Exception ex13234) {
-				ShowError(ex13234, "__main_image6_click");
+			catch (System.Exception ex) {
+				ShowError(ex, "__main_image6_click");
 				return "";
 			}
 
@@ -388,8 +388,8 @@ foreach (System.Windows.Forms.Timer t in timersToReturn) {t.Enabled = true;
 				return "";
 				
 			}
-			catch (System.Exception ex13235) {
-				ShowError(ex13235, "__main_image5_click");
+			catch (System.Exception ex) {
+				ShowError(ex, "__main_image5_click");
 				return "";
 			}
 
@@ -401,8 +401,8 @@ foreach (System.Windows.Forms.Timer t in timersToReturn) {t.Enabled = true;
 				return "";
 				
 			}
-			catch (System.Exception ex13236) {
-				ShowError(ex13236, "__main_image4_click");
+			catch (System.Exception ex) {
+				ShowError(ex, "__main_image4_click");
 				return "";
 			}
 
@@ -414,8 +414,8 @@ foreach (System.Windows.Forms.Timer t in timersToReturn) {t.Enabled = true;
 				return "";
 				
 			}
-			catch (System.Exception ex13237) {
-				ShowError(ex13237, "__main_image3_click");
+			catch (System.Exception ex) {
+				ShowError(ex, "__main_image3_click");
 				return "";
 			}
 
@@ -427,8 +427,8 @@ foreach (System.Windows.Forms.Timer t in timersToReturn) {t.Enabled = true;
 				return "";
 				
 			}
-			catch (System.Exception ex13238) {
-				ShowError(ex13238, "__main_image2_click");
+			catch (System.Exception ex) {
+				ShowError(ex, "__main_image2_click");
 				return "";
 			}
 
@@ -440,8 +440,8 @@ foreach (System.Windows.Forms.Timer t in timersToReturn) {t.Enabled = true;
 				return "";
 				
 			}
-			catch (System.Exception ex13239) {
-				ShowError(ex13239, "__main_image1_click");
+			catch (System.Exception ex) {
+				ShowError(ex, "__main_image1_click");
 				return "";
 			}
 
@@ -455,8 +455,8 @@ foreach (System.Windows.Forms.Timer t in timersToReturn) {t.Enabled = true;
 				return "";
 				
 			}
-			catch (System.Exception ex13240) {
-				ShowError(ex13240, "__main_menu1_click");
+			catch (System.Exception ex) {
+				ShowError(ex, "__main_menu1_click");
 				return "";
 			}
 
@@ -468,8 +468,8 @@ foreach (System.Windows.Forms.Timer t in timersToReturn) {t.Enabled = true;
 				return "";
 				
 			}
-			catch (System.Exception ex13241) {
-				ShowError(ex13241, "__main_menu2_click");
+			catch (System.Exception ex) {
+				ShowError(ex, "__main_menu2_click");
 				return "";
 			}
 
@@ -607,8 +607,8 @@ foreach (System.Windows.Forms.Timer t in timersToReturn) {t.Enabled = true;
 				varB4XReturn = "";
 				
 			}
-			catch (System.Exception ex13242) {
-				ShowError(ex13242, "__main_app_start");
+			catch (System.Exception ex) {
+				ShowError(ex, "__main_app_start");
 				varB4XReturn = "";
 				
 			}
@@ -703,8 +703,8 @@ __main_label2.Text = "Found: All!";
 				varB4XReturn = "";
 				
 			}
-			catch (System.Exception ex13243) {
-				ShowError(ex13243, "__main_click");
+			catch (System.Exception ex) {
+				ShowError(ex, "__main_click");
 				varB4XReturn = "";
 				
 			}
@@ -769,8 +769,8 @@ __main_image16.MyBitmap = Other.GetBitmapFromString(__main_path + __main_what1);
 				return "";
 				
 			}
-			catch (System.Exception ex13244) {
-				ShowError(ex13244, "__main_print_img");
+			catch (System.Exception ex) {
+				ShowError(ex, "__main_print_img");
 				return "";
 			}
 
