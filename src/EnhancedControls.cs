@@ -22,7 +22,7 @@ namespace Dbasic.EnhancedControls {
 			ClientSize = new Size(480, 536);
 			// What is drawn on graphics stays, because the form paints this bitmap as its
 			// background.
-			BackgroundImage = new Bitmap(480, 536);
+			BackgroundImage = new Bitmap(ClientSize.Width, ClientSize.Height);
 			graphics = Graphics.FromImage(BackgroundImage);
 		}
 		public void show() {

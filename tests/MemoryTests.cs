@@ -80,7 +80,7 @@ public class MemoryTests : IDisposable {
 	/// picture that each shows when clicked.
 	/// </summary>
 	Color[] Reveal(Color[] faces, int from) {
-		for (int i = from; i < 16; i++) {
+		for (int i = from; i < tiles.Length; i++) {
 			Click(tiles[i]);
 			faces[i] = Face(i);
 		}
@@ -94,7 +94,7 @@ public class MemoryTests : IDisposable {
 		Assert.NotNull(On(() => splash.Controls.OfType<PictureBox>().Single().Image));
 		Assert.All(On(() => splash.Controls.OfType<Label>().ToArray()), l => Assert.Equal(ContentAlignment.MiddleCenter, l.TextAlign));
 		Assert.Equal(16, tiles.Length);
-		Assert.All(Enumerable.Range(0, 16), i => Assert.Equal(back, Face(i)));
+		Assert.All(Enumerable.Range(0, tiles.Length), i => Assert.Equal(back, Face(i)));
 		Assert.Equal("Moves: 0", Counter("Moves"));
 		Assert.Equal("Found: 0", Counter("Found"));
 		Assert.Equal(new[] {"Restart", "Exit"}, On(() => game.Menu.MenuItems.Cast<MenuItem>().Select(m => m.Text).ToArray()));
@@ -111,7 +111,7 @@ public class MemoryTests : IDisposable {
 	[Fact]
 	public void AMoveShowsTwoTilesAndAPairStaysWhileAMissTurnsBack() {
 		Start();
-		Color[] faces = new Color[16];
+		Color[] faces = new Color[tiles.Length];
 		Click(tiles[0]);
 		Click(tiles[0]);
 		Assert.Equal("Moves: 0", Counter("Moves"));
@@ -122,7 +122,7 @@ public class MemoryTests : IDisposable {
 		faces[0] = Face(0);
 		faces[1] = Face(1);
 		Reveal(faces, 2);
-		int[] open = Enumerable.Range(0, 16).Where(i => faces[i] != faces[i ^ 1]).ToArray();
+		int[] open = Enumerable.Range(0, tiles.Length).Where(i => faces[i] != faces[i ^ 1]).ToArray();
 		int found = 8 - open.Length / 2;
 		int a = open.First(i => i != 15);
 		int b = open.First(i => faces[i] != faces[a]);
@@ -146,9 +146,9 @@ public class MemoryTests : IDisposable {
 	[Fact]
 	public void AllEightPairsFoundEndTheGame() {
 		Start();
-		Color[] faces = Reveal(new Color[16], 0);
+		Color[] faces = Reveal(new Color[tiles.Length], 0);
 		int last = 15;
-		foreach (var pair in Enumerable.Range(0, 16).Where(i => faces[i] != faces[i ^ 1]).GroupBy(i => faces[i])) {
+		foreach (var pair in Enumerable.Range(0, tiles.Length).Where(i => faces[i] != faces[i ^ 1]).GroupBy(i => faces[i])) {
 			int first = pair.First(i => i != last);
 			last = pair.Single(i => i != first);
 			Click(tiles[first]);
@@ -166,7 +166,7 @@ public class MemoryTests : IDisposable {
 		Menu("Restart");
 		Assert.Equal("Moves: 0", Counter("Moves"));
 		Assert.Equal("Found: 0", Counter("Found"));
-		Assert.All(Enumerable.Range(0, 16), i => Assert.Equal(back, Face(i)));
+		Assert.All(Enumerable.Range(0, tiles.Length), i => Assert.Equal(back, Face(i)));
 		Assert.True(On(() => splash.Visible));
 	}
 
